@@ -1,0 +1,25 @@
+namespace Drarotro.ATRequest100.autoridadeTributaria.Invoice {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://servicos.portaldasfinancas.gov.pt/faturas/")]
+    public enum InvoiceType {
+        
+        /// <remarks/>
+        FT,
+        
+        /// <remarks/>
+        NC,
+        
+        /// <remarks/>
+        ND,
+        
+        /// <remarks/>
+        FS,
+        
+        /// <remarks/>
+        FR,
+    }
+}
