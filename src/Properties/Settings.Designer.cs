@@ -32,5 +32,14 @@ namespace Drarotro.ATRequest100.Properties {
                 return ((string)(this["Drarotro_ATRequest100_autoridadeTributaria_Despatch_documentoTransporte"]));
             }
         }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("ChavePublicaAT.cer")]
+        public string EncryptionCertificateFile {
+            get {
+                return ((string)(this["EncryptionCertificateFile"]));
+            }
+        }
     }
 }

@@ -1,0 +1,19 @@
+namespace Drarotro.ATRequest100.ATDespatchServiceReference {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://servicos.portaldasfinancas.gov.pt/sgdtws/documentosTransporte/")]
+    public enum MovementStatus {
+        
+        /// <remarks/>
+        N,
+        
+        /// <remarks/>
+        T,
+        
+        /// <remarks/>
+        A,
+    }
+}
