@@ -35,6 +35,26 @@ namespace Drarotro.ATRequest100.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://servicos.portaldasfinancas.gov.pt:700/fews/faturas")]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        public string InvoiceTestWebServiceURL {
+            get {
+                return ((string)(this["InvoiceTestWebServiceURL"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://servicos.portaldasfinancas.gov.pt:701/sgdtws/documentosTransporte")]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        public string DespatchTestWebServiceURL {
+            get {
+                return ((string)(this["DespatchTestWebServiceURL"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("ChavePublicaAT.cer")]
         public string EncryptionCertificateFile {
             get {

@@ -24,6 +24,12 @@ namespace Drarotro.ATRequest100.Tests
             ApplicationLogHandler.FileTrace(message, onlyMessage);
         }
 
+        public string SendInvoice(string strXMLRequest)
+        {
+            Samples.UseAppConfigSettings();
+            return new Request().SendInvoiceRequest(strXMLRequest, true).getCode();
+        }
+
         public static void InOwnDomain(Action<TraceRunner> run)
         {
             AppDomainSetup objSetup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
@@ -59,6 +65,25 @@ namespace Drarotro.ATRequest100.Tests
                 Assert.Equal(new[] { "Drarotro.ATRequest100.Tests", "TraceRunner", "Trace", "", "with caller" }, lines[0].Split('\t').Skip(1));
                 Assert.Equal(new[] { "message only" }, lines[1].Split('\t').Skip(1));
                 DateTime.ParseExact(lines[1].Split('\t')[0], "yyyy-MM-dd HH:mm:ss", null);
+            }
+            finally
+            {
+                File.Delete(TraceRunner.LogFile);
+            }
+        }
+
+        [Fact]
+        public void SendInvoiceRequest_TracesWhatItSendsAndWhatItGets()
+        {
+            string strXML = StandIn.NewRequest().GetInvoiceXMLRequest(StandIn.User, StandIn.Password, Samples.Invoice("FT L/1"));
+            File.WriteAllText(TraceRunner.LogFile, "");
+            try
+            {
+                TraceRunner.InOwnDomain(t => Assert.Equal("0", t.SendInvoice(strXML)));
+
+                string strLog = File.ReadAllText(TraceRunner.LogFile);
+                Assert.Contains("\tRequest\tSend\t\thttp://127.0.0.1:18700/fews/faturas\t" + strXML + "\r\n", strLog);
+                Assert.Contains("<ReturnCode xmlns=\"\">0</ReturnCode>", strLog);
             }
             finally
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using Drarotro.ATRequest100.Entities;
 
 namespace Drarotro.ATRequest100.Tests
@@ -9,6 +10,19 @@ namespace Drarotro.ATRequest100.Tests
     static class Samples
     {
         public const string Nif = "599999993";
+
+        /// <summary>
+        /// Mono's settings provider reads the entry assembly's config file, and the test host has
+        /// no entry assembly, so the settings of this project's App.config are handed on here.
+        /// </summary>
+        public static void UseAppConfigSettings()
+        {
+            ClientSettingsSection objSection = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/Drarotro.ATRequest100.Properties.Settings");
+            foreach (SettingElement objSetting in objSection.Settings)
+            {
+                Properties.Settings.Default[objSetting.Name] = objSetting.Value.ValueXml.InnerText;
+            }
+        }
 
         public static ATInvoice Invoice(string strInvoiceNo)
         {
