@@ -69,11 +69,7 @@ namespace Drarotro.ATRequest100.Tests
         public void MapInvoice_CarriesAnInternationalCustomerAsItsOwnObject()
         {
             ATInvoice objInvoice = Samples.Invoice("FR 1/2");
-            ATInvoiceInternationalCustomerTaxID objCustomer = new ATInvoiceInternationalCustomerTaxID();
-            objCustomer.setTaxIDNumber("ES12345678");
-            objCustomer.setTaxIDCountry("ES");
-            objInvoice.setHeaderItemChoiceType(ATInvoiceHeaderItemChoiceType.InternationalCustomer);
-            objInvoice.setItem(objCustomer);
+            Samples.SetInternationalCustomer(objInvoice);
 
             NewInvoice.InternationalCustomerTaxID objNew = Assert.IsType<NewInvoice.InternationalCustomerTaxID>(MapObject.MapInvoice(new Invoice().getInvoice(objInvoice)).Item);
 

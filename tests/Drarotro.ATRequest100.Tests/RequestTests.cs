@@ -97,11 +97,7 @@ namespace Drarotro.ATRequest100.Tests
         public void GetInvoiceXMLRequest_WritesAnInternationalCustomerAndLeavesOutAnEmptyExemptionReason()
         {
             ATInvoice objInvoice = Samples.Invoice("FT X/3");
-            ATInvoiceInternationalCustomerTaxID objCustomer = new ATInvoiceInternationalCustomerTaxID();
-            objCustomer.setTaxIDNumber("ES12345678");
-            objCustomer.setTaxIDCountry("ES");
-            objInvoice.setHeaderItemChoiceType(ATInvoiceHeaderItemChoiceType.InternationalCustomer);
-            objInvoice.setItem(objCustomer);
+            Samples.SetInternationalCustomer(objInvoice);
             objInvoice.getLine()[0].setTaxExemptionReason("");
 
             XmlDocument objXML = StandIn.Xml(objRequest.GetInvoiceXMLRequest(StandIn.User, StandIn.Password, objInvoice));

@@ -44,6 +44,15 @@ namespace Drarotro.ATRequest100.Tests
             return objInvoice;
         }
 
+        public static void SetInternationalCustomer(ATInvoice objInvoice)
+        {
+            ATInvoiceInternationalCustomerTaxID objCustomer = new ATInvoiceInternationalCustomerTaxID();
+            objCustomer.setTaxIDNumber("ES12345678");
+            objCustomer.setTaxIDCountry("ES");
+            objInvoice.setHeaderItemChoiceType(ATInvoiceHeaderItemChoiceType.InternationalCustomer);
+            objInvoice.setItem(objCustomer);
+        }
+
         public static ATInvoiceLine InvoiceLine(ATLineItemChoiceType enuChoice, double dblAmount, ATCountryRegion enuRegion, string strExemptionReason)
         {
             ATInvoiceTax objTax = new ATInvoiceTax();
