@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 
@@ -31,9 +32,9 @@ namespace Drarotro.ATRequest100.Business
             // Nonce carries that key encrypted with the certificate's public key.
             objHeader.Security.UsernameToken.Password = objKeys.EncryptWithSymmetricKey(strPassword);
             objHeader.Security.UsernameToken.Nonce = objKeys.SymmetricString;
-            // The timestamp is taken in UTC and written in a fixed format, e.g.
-            // 2020-01-31T14:05:09Z.
-            objHeader.Security.UsernameToken.Created = objKeys.EncryptWithSymmetricKey(DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ"));
+            // The timestamp is taken in UTC and written in a fixed format whatever the machine's
+            // culture, e.g. 2020-01-31T14:05:09Z.
+            objHeader.Security.UsernameToken.Created = objKeys.EncryptWithSymmetricKey(DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture));
 
             //Criação do corpo para o envelope
             mySoapInvoiceBody objBody = new mySoapInvoiceBody();
@@ -145,7 +146,7 @@ namespace Drarotro.ATRequest100.Business
             objHeader.Security.UsernameToken.Username = strUsername;
             objHeader.Security.UsernameToken.Password = objKeys.EncryptWithSymmetricKey(strPassword);
             objHeader.Security.UsernameToken.Nonce = objKeys.SymmetricString;
-            objHeader.Security.UsernameToken.Created = objKeys.EncryptWithSymmetricKey(DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ"));
+            objHeader.Security.UsernameToken.Created = objKeys.EncryptWithSymmetricKey(DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture));
 
             //Criação do corpo para o envelope
             mySOAPDespatchBody objBody = new mySOAPDespatchBody();

@@ -116,7 +116,7 @@ namespace ATService
             {
                 throw new InvalidDataException("Invalid username or password.");
             }
-            if (!DateTime.TryParseExact(Decrypt(nonce, Child(token, "Created")), "yyyy-MM-ddTHH:mm:ssZ", null, System.Globalization.DateTimeStyles.AdjustToUniversal | System.Globalization.DateTimeStyles.AssumeUniversal, out created)
+            if (!DateTime.TryParseExact(Decrypt(nonce, Child(token, "Created")), "yyyy-MM-ddTHH:mm:ssZ", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AdjustToUniversal | System.Globalization.DateTimeStyles.AssumeUniversal, out created)
                 || (DateTime.UtcNow - created).Duration() > CreatedWindow)
             {
                 throw new InvalidDataException("Created is not a UTC time of the last few minutes.");

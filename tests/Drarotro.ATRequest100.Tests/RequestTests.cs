@@ -78,6 +78,22 @@ namespace Drarotro.ATRequest100.Tests
                 new[] { "TaxRegistrationNumber", "InvoiceNo", "InvoiceDate", "InvoiceType", "InvoiceStatus", "CustomerTaxID", "DebitAmount", "CreditAmount", "TaxPayable", "NetTotal", "GrossTotal" }.Select(n => StandIn.Text(objXML, n)));
         }
 
+        [Fact]
+        public void GetXMLRequests_WriteCreatedInTheFixedFormUnderACultureOfAnotherCalendar()
+        {
+            CultureInfo objCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+            try
+            {
+                StandIn.AssertCredentials(StandIn.Xml(objRequest.GetInvoiceXMLRequest(StandIn.User, StandIn.Password, Samples.Invoice("FT X/4"))));
+                StandIn.AssertCredentials(StandIn.Xml(objRequest.GetDespatchXMLRequest(StandIn.User, StandIn.Password, Samples.Despatch("GT X/4"))));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = objCulture;
+            }
+        }
+
         [Theory]
         [InlineData(ATInvoiceStatus.A, ATCountryRegion.Açores, "A", "PT-AC")]
         [InlineData(ATInvoiceStatus.N, ATCountryRegion.Madeira, "N", "PT-MA")]
