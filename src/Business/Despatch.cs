@@ -52,7 +52,8 @@ namespace Drarotro.ATRequest100.Business
             address.Addressdetail = objAddress.getAddressDetails();
             address.City = objAddress.getCity();
             address.PostalCode = objAddress.getPostalCode();
-            address.Country = objAddress.getCountry();
+            // A country left unset keeps the contract's default, PT.
+            address.Country = objAddress.getCountry() ?? address.Country;
             return address;
         }
 

@@ -153,13 +153,16 @@ namespace Drarotro.ATRequest100.Tests
         [Fact]
         public void GetDespatchXMLRequest_EncryptsTheCredentialsAndCarriesTheDocumentLinesAndAddresses()
         {
-            XmlDocument objXML = StandIn.Xml(objRequest.GetDespatchXMLRequest(StandIn.User, StandIn.Password, Samples.Despatch("GT X/1")));
+            ATDespatch objDespatch = Samples.Despatch("GT X/1");
+            objDespatch.getAddressTo().setCountry(null);
+            XmlDocument objXML = StandIn.Xml(objRequest.GetDespatchXMLRequest(StandIn.User, StandIn.Password, objDespatch));
 
             StandIn.AssertCredentials(objXML);
             Assert.Equal("https://servicos.portaldasfinancas.gov.pt/sgdtws/documentosTransporte/", StandIn.All(objXML, "envioDocumentoTransporteRequestElem").Item(0).NamespaceURI);
             Assert.Equal(new[] { Samples.Nif, "Empresa Teste", "GT X/1", "2026-12-01", "Cliente Teste", "00-AA-00" },
                 new[] { "TaxRegistrationNumber", "CompanyName", "DocumentNumber", "MovementDate", "CustomerName", "VehicleID" }.Select(n => StandIn.Text(objXML, n)));
             Assert.Equal(new[] { "Rua A 1", "Lisboa", "Porto" }, new[] { StandIn.Text(StandIn.All(objXML, "CompanyAddress").Item(0), "Addressdetail"), StandIn.Text(StandIn.All(objXML, "AddressFrom").Item(0), "City"), StandIn.Text(StandIn.All(objXML, "AddressTo").Item(0), "City") });
+            Assert.Equal(new[] { "PT", "PT" }, new[] { StandIn.Text(StandIn.All(objXML, "AddressFrom").Item(0), "Country"), StandIn.Text(StandIn.All(objXML, "AddressTo").Item(0), "Country") });
             XmlNodeList objLines = StandIn.All(objXML, "Line");
             Assert.Equal(2, objLines.Count);
             Assert.Equal(new[] { "ENC 1/1", "ENC 1/2" }, StandIn.All(objLines[0], "OriginatingON").Cast<XmlNode>().Select(n => n.InnerText));
