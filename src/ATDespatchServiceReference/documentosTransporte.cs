@@ -7,7 +7,7 @@ namespace Drarotro.ATRequest100.ATDespatchServiceReference {
     public interface documentosTransporte {
         
         // CODEGEN: Generando contrato de mensaje, ya que el nombre de la operación 'envioDocumentoTransporte' no coincide con el valor predeterminado 'envioDocumentoTransporte1'
-        [System.ServiceModel.OperationContractAttribute(Action="https://servicos.portaldasfinancas.gov.pt/sgdtws/documentosTransporte/", ReplyAction="*")]
+        [System.ServiceModel.OperationContractAttribute(Action="https://servicos.portaldasfinancas.gov.pt:401/sgdtws/documentosTransporte/", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         envioDocumentoTransporteResponse envioDocumentoTransporte(envioDocumentoTransporteRequest request);
     }
