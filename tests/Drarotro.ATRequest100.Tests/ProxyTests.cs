@@ -24,7 +24,7 @@ namespace Drarotro.ATRequest100.Tests
 
         public TinyProxy()
         {
-            File.WriteAllText(strConfigFile, "Port " + Port + "\nListen 127.0.0.1\nAllow 127.0.0.1\nLogLevel Error\nBasicAuth " + UserName + " " + Password + "\nUpstream http 127.0.0.1:18700\n");
+            File.WriteAllText(strConfigFile, "Port " + Port + "\nListen 127.0.0.1\nAllow 127.0.0.1\nLogLevel Error\nBasicAuth " + UserName + " " + Password + "\nUpstream http 127.0.0.1:" + StandIn.Port + "\n");
             intProcessId = Process.Start(new ProcessStartInfo("tinyproxy", "-d -c " + strConfigFile) { UseShellExecute = false }).Id;
             for (int i = 0; ; i++)
             {

@@ -15,7 +15,8 @@ namespace Drarotro.ATRequest100.Tests
     {
         public const string User = "599999993/0037";
         public const string Password = "testes1234";
-        public static readonly ATServiceHost Host = new ATServiceHost(18700);
+        public const int Port = 18700;
+        public static readonly ATServiceHost Host = new ATServiceHost(Port);
 
         static StandIn()
         {
