@@ -68,9 +68,9 @@ namespace Drarotro.ATRequest100.Business
                     OrderReferences = objLine.getOrderReferences() == null ? null : objLine.getOrderReferences().Select(objOrder => new OrderReferences { OriginatingON = objOrder.getOriginatingOn() }).ToArray(),
                     ProductDescription = objLine.getProductDescription(),
                     // The same double-to-decimal conversion as the invoice amounts.
-                    Quantity = (decimal)(double)objLine.getQuantity(),
+                    Quantity = (decimal)objLine.getQuantity(),
                     UnitOfMeasure = objLine.getUnitOfMeasure(),
-                    UnitPrice = (decimal)(double)objLine.getUnitPrice()
+                    UnitPrice = (decimal)objLine.getUnitPrice()
                 }).ToArray();
             }
         }

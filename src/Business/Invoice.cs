@@ -55,7 +55,7 @@ namespace Drarotro.ATRequest100.Business
                     ATInvoiceInternationalCustomerTaxID objInvoiceInternationalCustomerTaxID = (ATInvoiceInternationalCustomerTaxID)objInvoice.getItem();
                     atInternationalCustomerTaxID.TaxIDCountry = objInvoiceInternationalCustomerTaxID.getTaxIDCountry();
                     atInternationalCustomerTaxID.TaxIDNumber = objInvoiceInternationalCustomerTaxID.getTaxIDNumber();
-                    atInvoice.Item = (InternationalCustomerTaxID)atInternationalCustomerTaxID;
+                    atInvoice.Item = atInternationalCustomerTaxID;
                     break;
                 default:
                     break;
@@ -80,7 +80,7 @@ namespace Drarotro.ATRequest100.Business
                     // Converting double to decimal keeps at most 15 significant digits and throws
                     // OverflowException for NaN, infinity or out-of-range values. For example, 0.1
                     // becomes 0.1m.
-                    line.Item = (decimal)(double)objLine.getItem();
+                    line.Item = (decimal)objLine.getItem();
 
                     tax.TaxType = objLine.getTax().getTaxType();
                     switch (objLine.getTax().getTaxCountryRegion())
@@ -98,10 +98,10 @@ namespace Drarotro.ATRequest100.Business
                         default:
                             break;
                     }
-                    tax.TaxPercentage = (decimal)(double)objLine.getTax().getTaxPercentage();
+                    tax.TaxPercentage = (decimal)objLine.getTax().getTaxPercentage();
                     // An empty reason is skipped, so it never produces an empty TaxExemptionReason
                     // element.
-                    if (objLine.getTaxExemptionReason() != null && (objLine.getTaxExemptionReason()).Length > 0)
+                    if (objLine.getTaxExemptionReason() != null && objLine.getTaxExemptionReason().Length > 0)
                     {
                         line.TaxExemptionReason = objLine.getTaxExemptionReason();
                     }
@@ -120,9 +120,9 @@ namespace Drarotro.ATRequest100.Business
         private void getInvoiceTotals(Entities.ATInvoice objInvoice, ref RegisterInvoiceType atInvoice)
         {
             RegisterInvoiceTypeDocumentTotals totals = new RegisterInvoiceTypeDocumentTotals();
-            totals.TaxPayable = (decimal)(double)objInvoice.getDocumentTotals().getTaxPayable();
-            totals.NetTotal = (decimal)(double)objInvoice.getDocumentTotals().getNetTotal();
-            totals.GrossTotal = (decimal)(double)objInvoice.getDocumentTotals().getGrossTotal();
+            totals.TaxPayable = (decimal)objInvoice.getDocumentTotals().getTaxPayable();
+            totals.NetTotal = (decimal)objInvoice.getDocumentTotals().getNetTotal();
+            totals.GrossTotal = (decimal)objInvoice.getDocumentTotals().getGrossTotal();
             atInvoice.DocumentTotals = totals;
         }
     }
