@@ -39,7 +39,7 @@ namespace Drarotro.ATRequest100.Business
                 };
             }
 
-            newStock.ATDocCodeID = oldStock.ATDocCodeID == null ? null : oldStock.ATDocCodeID;
+            newStock.ATDocCodeID = oldStock.ATDocCodeID;
             newStock.CompanyAddress = new Drarotro.ATRequest100.ATDespatchServiceReference.AddressStructurePT()
             {
                 Addressdetail = oldStock.CompanyAddress.Addressdetail,
@@ -48,7 +48,7 @@ namespace Drarotro.ATRequest100.Business
                 PostalCode = oldStock.CompanyAddress.PostalCode
             };
 
-            newStock.CompanyName = oldStock.CompanyName == null ? null : oldStock.CompanyName;
+            newStock.CompanyName = oldStock.CompanyName;
 
             if (oldStock.CustomerAddress != null)
             {
@@ -89,7 +89,7 @@ namespace Drarotro.ATRequest100.Business
             newStock.MovementStatus = (Drarotro.ATRequest100.ATDespatchServiceReference.MovementStatus)(Enum.Parse(typeof(ATDespatchServiceReference.MovementStatus),oldStock.MovementStatus.ToString()));
             newStock.MovementType = (Drarotro.ATRequest100.ATDespatchServiceReference.MovementType)(Enum.Parse(typeof(ATDespatchServiceReference.MovementType),oldStock.MovementType.ToString()));
             newStock.TaxRegistrationNumber = oldStock.TaxRegistrationNumber;
-            newStock.VehicleID = oldStock.VehicleID == null ? null : oldStock.VehicleID;
+            newStock.VehicleID = oldStock.VehicleID;
             
             return newStock;
         }
@@ -105,15 +105,15 @@ namespace Drarotro.ATRequest100.Business
             // makes the string cast throw InvalidCastException.
             if (registerInvoiceType.Item is autoridadeTributaria.Invoice.InternationalCustomerTaxID)
             {
-                var news = (autoridadeTributaria.Invoice.InternationalCustomerTaxID)registerInvoiceType.Item;
+                var oldCustomerTaxID = (autoridadeTributaria.Invoice.InternationalCustomerTaxID)registerInvoiceType.Item;
 
-                InternationalCustomerTaxID invoice = new InternationalCustomerTaxID
+                InternationalCustomerTaxID newCustomerTaxID = new InternationalCustomerTaxID
                 {
-                    TaxIDCountry = news.TaxIDCountry,
-                    TaxIDNumber = news.TaxIDNumber
+                    TaxIDCountry = oldCustomerTaxID.TaxIDCountry,
+                    TaxIDNumber = oldCustomerTaxID.TaxIDNumber
                 };
 
-                item = invoice;
+                item = newCustomerTaxID;
             }
             else
             {
