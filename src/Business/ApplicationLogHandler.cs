@@ -73,41 +73,21 @@ namespace Drarotro.ATRequest100.Business
         static string shared = "exclusive";
         private static void FileTrace(string message, string assemblyName, string typeName, string methodName, string file)
         {
-            var lockTaken = false;
-            object lockObject = null;
-            try
+            lock (shared)
             {
-                System.Threading.Monitor.Enter(lockObject = shared, ref lockTaken);
                 // Line layout is timestamp, assembly, type, method, a blank column, then the
                 // message, tab separated, with invariant culture so the format does not vary by
                 // machine locale.
                 File.AppendAllText(file, string.Format(CultureInfo.InvariantCulture, "{0}\t{1}\t{2}\t{3}\t\t{4}\r\n", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), assemblyName, typeName, methodName, message));
             }
-            finally
-            {
-                if (lockTaken)
-                {
-                    System.Threading.Monitor.Exit(lockObject);
-                }
-            }
         }
 
         private static void FileTrace(string message, string file)
         {
-            var lockTaken = false;
-            object lockObject = null;
-            try
+            lock (shared)
             {
-                System.Threading.Monitor.Enter(lockObject = shared, ref lockTaken);
                 // Short form without caller details: timestamp and message only.
                 File.AppendAllText(file, string.Format(CultureInfo.InvariantCulture, "{0}\t{1}\r\n", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), message));
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    System.Threading.Monitor.Exit(lockObject);
-                }
             }
         }    
     }
