@@ -83,7 +83,7 @@ namespace Drarotro.ATRequest100.Interfaces
         List<ATDespatchBem> getLine();
         void setLine(List<ATDespatchBem> value);
 		/// <summary>
-		/// Appends to the list that getLine returns, so it depends on that list having been set.
+		/// Appends to the list that getLine returns, creating it on first use.
 		/// </summary>
 		void addLine(ATDespatchBem objLine);
 
